@@ -1,0 +1,7 @@
+namespace VALMEBEX.Pool
+{
+    public interface IFMPoolable
+    {
+        void SetPool(FMGameObjectPool gameObjectPool);
+    }
+}
