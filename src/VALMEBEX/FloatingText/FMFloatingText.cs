@@ -43,6 +43,11 @@ namespace VALMEBEX.FloatingText
             transform.position = info.Position;
             speed = info.Speed;
 
+            if (animationSequence != null && animationSequence.IsActive())
+            {
+                animationSequence.Kill();
+            }
+
             if (hitAnimation)
             {
                 // Jumps up with a random sideways offset, pops from 1.3 to 1.8 scale and back,
